@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class сруфеы : MonoBehaviour
+{
+    public GameObject namePan;
+
+    public void CheckCheat(string name)
+    {
+        if (name == "Sam Sample")
+        {
+            int kk = PlayerPrefs.GetInt("Money");
+            kk = kk + 1000;
+            PlayerPrefs.SetInt("Money", kk);
+        }
+    }
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class tiktokovecl : MonoBehaviour
+{
+    public float speed;
+    public static bool grouded;
+    public Transform graundcheck;
+    public float groundradius = 0.2f;
+    public LayerMask whatIsGround;
+    Rigidbody2D job;
+    // Start is called before the first frame update
+    void Start()
+    {
+        job = GetComponent<Rigidbody2D>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       
+        float    move = Input.GetAxis("Horizontal");
+
+
+        job.MovePosition(job.position + Vector2.left * speed);
+    }
+    void OnCollisionEnter2D(Collision2D col)
+    {
+
+        if (col.gameObject.tag == "reactor")
+        {
+            Destroy(gameObject);
+        }
+    }
+}
