@@ -1,0 +1,24 @@
+using UnityEngine;
+using Xunit;
+
+public class MenuTests : SceneTest
+{
+    [Fact]
+    public void FirstLaunchSavesDefaultsAndOpensCharacterChoiceOnce()
+    {
+        menu menu = Make<menu>();
+        menu.gameObject.SendMessage("Start");
+
+        Assert.Equal(0, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(1, PlayerPrefs.GetInt("lvl X2"));
+        Assert.Equal(1, PlayerPrefs.GetInt("lvl X2COIN"));
+        Assert.True(PlayerPrefs.HasKey("Money") && PlayerPrefs.HasKey("kol vo Jizniy") && PlayerPrefs.HasKey("ne1"));
+        Assert.Equal(0, PlayerPrefs.GetInt("kol vo Jizniy"));
+        Assert.Equal(0, PlayerPrefs.GetInt("ne1"));
+        Assert.Equal(4, Scene);
+
+        menu.OnClickWoMann();
+        menu.gameObject.SendMessage("Start");
+        Assert.Equal(0, Scene);
+    }
+}
