@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -6,7 +7,7 @@ public class MenuTests : SceneTest
     [Fact]
     public void FirstLaunchSavesDefaultsAndOpensCharacterChoiceOnce()
     {
-        menu menu = Make<menu>();
+        menu menu = Make().AddComponent<menu>();
         menu.gameObject.SendMessage("Start");
 
         Assert.Equal(0, PlayerPrefs.GetInt("Money"));
@@ -20,5 +21,19 @@ public class MenuTests : SceneTest
         menu.OnClickWoMann();
         menu.gameObject.SendMessage("Start");
         Assert.Equal(0, Scene);
+    }
+
+    [Fact]
+    public void OneClickBuysOneUpgradeLevel()
+    {
+        menu menu = Make().AddComponent<menu>();
+        menu.gameObject.SendMessage("Start");
+        foreach ((Action click, string level) in new (Action, string)[] { (menu.OnClickUpgradeX2, "lvl X2"), (menu.OnClickUpgradeX2COIN, "lvl X2COIN") })
+        {
+            PlayerPrefs.SetInt("Money", 1000);
+            click();
+            Assert.Equal(2, PlayerPrefs.GetInt(level));
+            Assert.Equal(750, PlayerPrefs.GetInt("Money"));
+        }
     }
 }

@@ -23,11 +23,11 @@ public abstract class SceneTest : IDisposable
         SceneManager.LoadScene(-1);
     }
 
-    protected T Make<T>(string tag = "Untagged") where T : Component, new()
+    protected GameObject Make(string tag = "Untagged")
     {
         GameObject gameObject = new GameObject { tag = tag };
         made.Add(gameObject);
-        return gameObject.AddComponent<T>();
+        return gameObject;
     }
 
     protected static int Scene => SceneManager.GetActiveScene().buildIndex;

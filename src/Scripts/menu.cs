@@ -69,6 +69,7 @@ public class menu : MonoBehaviour
                 PlayerPrefs.SetInt("lvl X2", 2);
             }
         }
+        else
         if (PlayerPrefs.GetInt("lvl X2") == 2)
         {
             if (PlayerPrefs.GetInt("Money") >= 500)
@@ -79,6 +80,7 @@ public class menu : MonoBehaviour
                 PlayerPrefs.SetInt("lvl X2", 3);
             }
         }
+        else
         if (PlayerPrefs.GetInt("lvl X2") == 3)
         {
             if (PlayerPrefs.GetInt("Money") >= 750)
@@ -89,6 +91,7 @@ public class menu : MonoBehaviour
                 PlayerPrefs.SetInt("lvl X2", 4);
             }
         }
+        else
         if (PlayerPrefs.GetInt("lvl X2") == 4)
         {
             if (PlayerPrefs.GetInt("Money") >= 1000)
@@ -99,6 +102,7 @@ public class menu : MonoBehaviour
                 PlayerPrefs.SetInt("lvl X2", 5);
             }
         }
+        else
         if (PlayerPrefs.GetInt("lvl X2") == 5)
         {
             print("That's all");
@@ -116,6 +120,7 @@ public class menu : MonoBehaviour
                     PlayerPrefs.SetInt("lvl X2COIN", 2);
                 }
             }
+            else
             if (PlayerPrefs.GetInt("lvl X2COIN") == 2)
             {
                 if (PlayerPrefs.GetInt("Money") >= 500)
@@ -126,6 +131,7 @@ public class menu : MonoBehaviour
                     PlayerPrefs.SetInt("lvl X2COIN", 3);
                 }
             }
+            else
             if (PlayerPrefs.GetInt("lvl X2COIN") == 3)
             {
                 if (PlayerPrefs.GetInt("Money") >= 750)
@@ -136,6 +142,7 @@ public class menu : MonoBehaviour
                     PlayerPrefs.SetInt("lvl X2COIN", 4);
                 }
             }
+            else
             if (PlayerPrefs.GetInt("lvl X2COIN") == 4)
             {
                 if (PlayerPrefs.GetInt("Money") >= 1000)
@@ -146,6 +153,7 @@ public class menu : MonoBehaviour
                     PlayerPrefs.SetInt("lvl X2COIN", 5);
                 }
             }
+            else
             if (PlayerPrefs.GetInt("lvl X2COIN") == 5)
             {
                 print("That's all");

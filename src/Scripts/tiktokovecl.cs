@@ -18,6 +18,7 @@ public class tiktokovecl : MonoBehaviour
     void Update()
     {
        
+        grouded = Physics2D.OverlapCircle(graundcheck.position, groundradius, whatIsGround);
         float    move = Input.GetAxis("Horizontal");
 
 
