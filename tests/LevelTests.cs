@@ -13,10 +13,8 @@ public class LevelTests : SceneTest
         GameObject ground = Make();
         ground.layer = 8;
         ground.AddComponent<Collider2D>();
-        playercontroler player = Make("Player").AddComponent<playercontroler>();
-        player.player = player.gameObject;
+        playercontroler player = Player();
         player.transform.position = new Vector3(1, 1, 0);
-        player.gmob = Make();
         player.gmob.transform.position = new Vector3(-3, 2, 0);
         Collider2D finish = Make("finish").AddComponent<Collider2D>();
         mover.gameObject.SendMessage("Start");
