@@ -33,7 +33,6 @@ GameObject player = Spawn("Player");
 player.AddComponent<Rigidbody2D>();
 player.AddComponent<Collider2D>();
 playercontroler controller = player.AddComponent<playercontroler>();
-controller.speed = 0.5f;
 controller.jump = 300;
 controller.oneskin = 1;
 controller.yyy = 2;
@@ -70,8 +69,8 @@ foreach (GameObject gameObject in scene.ToArray())
 void Show(string step)
 {
     Vector3 at = player.transform.position;
-    Console.WriteLine($"{step,-12}| {string.Join(" | ", Array.ConvertAll(labels, label => label.text))} | player at ({at.x}, {at.y}), "
-        + $"velocity y {player.GetComponent<Rigidbody2D>().velocity.y}, height {player.transform.localScale.y} | camera at ({camera.transform.position.x}, {camera.transform.position.y})");
+    Console.WriteLine($"{step,-12}| {string.Join(" | ", Array.ConvertAll(labels, label => label.text))} | player at ({at.x:0.##}, {at.y:0.##}), "
+        + $"velocity y {player.GetComponent<Rigidbody2D>().velocity.y}, height {player.transform.localScale.y} | camera at ({camera.transform.position.x:0.##}, {camera.transform.position.y:0.##})");
 }
 void Touch(GameObject thing)
 {

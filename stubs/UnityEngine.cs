@@ -175,6 +175,12 @@ namespace UnityEngine
         public static float GetAxis(string axisName) => 0;
     }
 
+    public static class Time
+    {
+        // The seconds the last frame took; the host sets it, else each frame is a fiftieth of a second.
+        public static float deltaTime = 0.02f;
+    }
+
     public static class Application
     {
         public static void LoadLevel(int index)

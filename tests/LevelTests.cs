@@ -53,16 +53,18 @@ public class LevelTests : SceneTest
     public void RunningMovesLeftAndScoresMoreWhileTimeIsLeft()
     {
         playercontroler player = Player();
-        player.speed = 0.5f;
+        player.speed = 1;
         player.oneskin = 1;
+        Time.deltaTime = 0.5f;
         player.gameObject.SendMessage("Update");
         Assert.Equal(-0.5f, player.transform.position.x);
         Assert.Equal(2, Score.scoreAmount);
 
         PlayerPrefs.SetInt("lvl X2", 1);
         playercontroler.timer = 3;
+        Time.deltaTime = 0.25f;
         player.gameObject.SendMessage("Update");
-        Assert.Equal(-1f, player.transform.position.x);
+        Assert.Equal(-0.75f, player.transform.position.x);
         Assert.Equal(13, Score.scoreAmount);
         Assert.Equal(2, playercontroler.timer);
         Assert.Equal(12, PlayerPrefs.GetInt("HighScore"));
@@ -138,7 +140,7 @@ public class LevelTests : SceneTest
         Touch(coin, Make("Player"));
         Assert.False(coin);
         Assert.Equal(3, Coins1.scoreAmount);
-        Assert.Equal(5, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(7, PlayerPrefs.GetInt("Money"));
     }
 
     [Fact]
@@ -177,6 +179,7 @@ public class LevelTests : SceneTest
         tiktokovecl leftMover = left.AddComponent<tiktokovecl>();
         leftMover.speed = 1;
         leftMover.graundcheck = left.transform;
+        Time.deltaTime = 0.5f;
         foreach (GameObject mover in new[] { right, left })
         {
             mover.SendMessage("Start");
@@ -184,8 +187,8 @@ public class LevelTests : SceneTest
             Touch(mover, Make("reactor"));
             Assert.False(mover);
         }
-        Assert.Equal(1f, right.transform.position.x);
-        Assert.Equal(-1f, left.transform.position.x);
+        Assert.Equal(0.5f, right.transform.position.x);
+        Assert.Equal(-0.5f, left.transform.position.x);
 
         GameObject block = Make();
         block.AddComponent<lol>();

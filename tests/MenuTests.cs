@@ -69,6 +69,8 @@ public class MenuTests : SceneTest
         Assert.Equal(7, Scene);
         дляпереходов1 door = Make().AddComponent<дляпереходов1>();
         door.level = 8;
+        door.gameObject.SendMessage("OnTriggerEnter2D", Make("reactor").AddComponent<Collider2D>());
+        Assert.Equal(7, Scene);
         door.gameObject.SendMessage("OnTriggerEnter2D", Make("Player").AddComponent<Collider2D>());
         Assert.Equal(8, Scene);
     }

@@ -38,7 +38,7 @@ public class coin : MonoBehaviour
                 Coins1.scoreAmount = Coins1.scoreAmount + 2;
                 Coins.scoreAmount = Coins.scoreAmount + 2;
                 Destroy(gameObject);
-                Moneyn++;
+                Moneyn = Moneyn + 2;
                 PlayerPrefs.SetInt("Money", Moneyn);
             }
             if (x2 == 3)
@@ -47,7 +47,7 @@ public class coin : MonoBehaviour
                 Coins1.scoreAmount = Coins1.scoreAmount + 3;
                 Coins.scoreAmount = Coins.scoreAmount + 3;
                 Destroy(gameObject);
-                Moneyn++;
+                Moneyn = Moneyn + 3;
                 PlayerPrefs.SetInt("Money", Moneyn);
             }
             if (x2 == 4)
@@ -56,7 +56,7 @@ public class coin : MonoBehaviour
                 Coins1.scoreAmount = Coins1.scoreAmount + 4;
                 Coins.scoreAmount = Coins.scoreAmount + 4;
                 Destroy(gameObject);
-                Moneyn++;
+                Moneyn = Moneyn + 4;
                 PlayerPrefs.SetInt("Money", Moneyn);
             }
             if (x2 == 5)
@@ -65,7 +65,7 @@ public class coin : MonoBehaviour
                 Coins1.scoreAmount = Coins1.scoreAmount + 5;
                 Coins.scoreAmount = Coins.scoreAmount + 5;
                 Destroy(gameObject);
-                Moneyn++;
+                Moneyn = Moneyn + 5;
                 PlayerPrefs.SetInt("Money", Moneyn);
             }
         }

@@ -130,7 +130,7 @@ public class playercontroler : MonoBehaviour
         float move = Input.GetAxis("Horizontal");
 
 
-        rb.MovePosition(rb.position + Vector2.left * speed);
+        rb.MovePosition(rb.position + Vector2.left * speed * Time.deltaTime);
     }
 
 

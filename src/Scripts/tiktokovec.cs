@@ -16,7 +16,7 @@ public class tiktokovec : MonoBehaviour
         float move = Input.GetAxis("Horizontal");
 
 
-        job.MovePosition(job.position + Vector2.right * speed);
+        job.MovePosition(job.position + Vector2.right * speed * Time.deltaTime);
     }
     void OnCollisionEnter2D(Collision2D col)
     {

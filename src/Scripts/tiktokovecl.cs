@@ -22,7 +22,7 @@ public class tiktokovecl : MonoBehaviour
         float    move = Input.GetAxis("Horizontal");
 
 
-        job.MovePosition(job.position + Vector2.left * speed);
+        job.MovePosition(job.position + Vector2.left * speed * Time.deltaTime);
     }
     void OnCollisionEnter2D(Collision2D col)
     {

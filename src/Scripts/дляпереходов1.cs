@@ -23,8 +23,8 @@ public class дляпереходов1: MonoBehaviour
                 Advertisement.Show("video");
                 
             }
+            Application.LoadLevel(level);
         }
 
-        Application.LoadLevel(level);
     }
 }
