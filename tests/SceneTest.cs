@@ -7,7 +7,7 @@ using Xunit;
 // The scripts share static state (PlayerPrefs, playercontroler.timer, the labels' scoreAmount): one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts from empty PlayerPrefs, zeroed statics and no scene loaded; the objects it made are destroyed after it.
+// Each test starts from empty PlayerPrefs, zeroed statics, the stand-in's frame time and no scene loaded; the objects it made are destroyed after it.
 public abstract class SceneTest : IDisposable
 {
     readonly List<GameObject> made = new List<GameObject>();
@@ -20,6 +20,7 @@ public abstract class SceneTest : IDisposable
         tiktokovecl.grouded = false;
         Score.scoreAmount = Coins.scoreAmount = Coins1.scoreAmount = HighScore.scoreAmount = 0;
         Coins7.scoreAmount = Coins8.scoreAmount = 0;
+        Time.deltaTime = 0.02f;
         SceneManager.LoadScene(-1);
     }
 
