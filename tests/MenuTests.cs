@@ -157,7 +157,7 @@ public class MenuTests : SceneTest
     [Fact]
     public void OnlyTheCheatNameAddsMoney()
     {
-        сруфеы nameField = Make().AddComponent<сруфеы>();
+        cheats nameField = Make().AddComponent<cheats>();
         nameField.CheckCheat("Sam Sample");
         Assert.Equal(1000, PlayerPrefs.GetInt("Money"));
         nameField.CheckCheat("Sam");

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class сруфеы : MonoBehaviour
+public class cheats : MonoBehaviour
 {
     public GameObject namePan;
 
