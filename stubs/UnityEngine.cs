@@ -169,12 +169,6 @@ namespace UnityEngine
         }
     }
 
-    public static class Input
-    {
-        // There is no input device here.
-        public static float GetAxis(string axisName) => 0;
-    }
-
     public static class Time
     {
         // The seconds the last frame took; the host sets it, else each frame is a fiftieth of a second.

@@ -16,7 +16,6 @@ public class playercontroler : MonoBehaviour
     public Button b;
     public float score;
 
-                Rigidbody2D rig;
     Rigidbody2D rb;
     public float oneskin;
     public float speed = 20f;
@@ -45,7 +44,6 @@ public class playercontroler : MonoBehaviour
 
             PlayerPrefs.SetInt("HighScore", 0);
         }
-        rig = GetComponent<Rigidbody2D>();
         rb = GetComponent<Rigidbody2D>();
                     }
     public void OnClickJump1()
@@ -105,13 +103,12 @@ public class playercontroler : MonoBehaviour
             if (x2 == 5) { Score.scoreAmount = Score.scoreAmount + 10; }
         }
         //победител
-        int skor = Score.scoreAmount;
         int highscore = PlayerPrefs.GetInt("HighScore");
         if (PlayerPrefs.HasKey("HighScore"))
         {
             if (Score.scoreAmount > highscore)
             {
-                PlayerPrefs.SetInt("HighScore", skor);
+                PlayerPrefs.SetInt("HighScore", Score.scoreAmount);
             }
 
         }
@@ -125,9 +122,6 @@ public class playercontroler : MonoBehaviour
 
         grouded = Physics2D.OverlapCircle(graundcheck.position, groundradius, whatIsGround);
 
-
-
-        float move = Input.GetAxis("Horizontal");
 
 
         rb.MovePosition(rb.position + Vector2.left * speed * Time.deltaTime);

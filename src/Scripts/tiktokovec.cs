@@ -13,9 +13,6 @@ public class tiktokovec : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float move = Input.GetAxis("Horizontal");
-
-
         job.MovePosition(job.position + Vector2.right * speed * Time.deltaTime);
     }
     void OnCollisionEnter2D(Collision2D col)

@@ -19,9 +19,6 @@ public class tiktokovecl : MonoBehaviour
     {
        
         grouded = Physics2D.OverlapCircle(graundcheck.position, groundradius, whatIsGround);
-        float    move = Input.GetAxis("Horizontal");
-
-
         job.MovePosition(job.position + Vector2.left * speed * Time.deltaTime);
     }
     void OnCollisionEnter2D(Collision2D col)
