@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.Advertisements;
 public class playercontroler : MonoBehaviour
 {
-    public bool gggg;
+    public bool ducked;
     public float yyy;
     public float yyy1;
     public GameObject btnLeft;
@@ -31,14 +31,14 @@ public class playercontroler : MonoBehaviour
     {
 
     }
-    void FixedUpdatenlhj()
+    void FixedUpdate()
             {
 
     }
     // Start is called before the first frame update
     void Start()
     {
-        gggg = false;
+        ducked = false;
         if (!PlayerPrefs.HasKey("HighScore"))
         {
 
@@ -53,10 +53,10 @@ public class playercontroler : MonoBehaviour
         {
             rb.AddForce(transform.up * jump);
         }
-        if (gggg == true)
+        if (ducked == true)
         {
             transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y * yyy1, transform.localScale.z);
-            gggg = false;
+            ducked = false;
         }
     }
 
@@ -65,10 +65,10 @@ public class playercontroler : MonoBehaviour
 
     { 
 
-        if (gggg == false)
+        if (ducked == false)
         {
             transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y / yyy, transform.localScale.z);
-            gggg = true;
+            ducked = true;
          }
         
     }
