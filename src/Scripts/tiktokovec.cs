@@ -3,17 +3,17 @@ using UnityEngine;
 public class tiktokovec : MonoBehaviour
 {
     public float speed;
-    Rigidbody2D job;
+    Rigidbody2D rb;
     // Start is called before the first frame update
     void Start()
     {
-        job = GetComponent<Rigidbody2D>();
+        rb = GetComponent<Rigidbody2D>();
     }
 
     // Update is called once per frame
     void Update()
     {
-        job.MovePosition(job.position + Vector2.right * speed * Time.deltaTime);
+        rb.MovePosition(rb.position + Vector2.right * speed * Time.deltaTime);
     }
     void OnCollisionEnter2D(Collision2D col)
     {

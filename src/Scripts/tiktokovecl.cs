@@ -7,11 +7,11 @@ public class tiktokovecl : MonoBehaviour
     public Transform graundcheck;
     public float groundradius = 0.2f;
     public LayerMask whatIsGround;
-    Rigidbody2D job;
+    Rigidbody2D rb;
     // Start is called before the first frame update
     void Start()
     {
-        job = GetComponent<Rigidbody2D>();
+        rb = GetComponent<Rigidbody2D>();
     }
 
     // Update is called once per frame
@@ -19,7 +19,7 @@ public class tiktokovecl : MonoBehaviour
     {
        
         grouded = Physics2D.OverlapCircle(graundcheck.position, groundradius, whatIsGround);
-        job.MovePosition(job.position + Vector2.left * speed * Time.deltaTime);
+        rb.MovePosition(rb.position + Vector2.left * speed * Time.deltaTime);
     }
     void OnCollisionEnter2D(Collision2D col)
     {
