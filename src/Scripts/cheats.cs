@@ -8,9 +8,9 @@ public class cheats : MonoBehaviour
     {
         if (name == "Sam Sample")
         {
-            int kk = PlayerPrefs.GetInt("Money");
-            kk = kk + 1000;
-            PlayerPrefs.SetInt("Money", kk);
+            int money = PlayerPrefs.GetInt("Money");
+            money = money + 1000;
+            PlayerPrefs.SetInt("Money", money);
         }
     }
     // Start is called before the first frame update

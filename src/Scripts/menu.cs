@@ -3,16 +3,16 @@ using UnityEngine.SceneManagement;
 using UnityEngine.Advertisements;
 public class menu : MonoBehaviour
 {
-    public int kk;
+    public int money;
             public void Onclickbue()
     {
         int kol = PlayerPrefs.GetInt("kol vo Jizniy");
         if (PlayerPrefs.GetInt("Money") >= 50)
         {
             kol++;
-            kk = PlayerPrefs.GetInt("Money");
-            kk = kk - 50;
-            PlayerPrefs.SetInt("Money", kk);
+            money = PlayerPrefs.GetInt("Money");
+            money = money - 50;
+            PlayerPrefs.SetInt("Money", money);
             PlayerPrefs.SetInt("kol vo Jizniy", kol);
         }
     }
@@ -38,9 +38,9 @@ public class menu : MonoBehaviour
     {
         if (Advertisement.IsReady("rewardedVideo"))
         {
-            kk = PlayerPrefs.GetInt("Money");
-            kk = kk + 25;
-            PlayerPrefs.SetInt("Money", kk);
+            money = PlayerPrefs.GetInt("Money");
+            money = money + 25;
+            PlayerPrefs.SetInt("Money", money);
             Coins.scoreAmount = Coins.scoreAmount + 25;
             Advertisement.Show("rewardedVideo");
         }
@@ -63,9 +63,9 @@ public class menu : MonoBehaviour
         {
             if (PlayerPrefs.GetInt("Money") >= 250)
             {
-                kk = PlayerPrefs.GetInt("Money");
-                kk = kk - 250;
-                PlayerPrefs.SetInt("Money", kk);
+                money = PlayerPrefs.GetInt("Money");
+                money = money - 250;
+                PlayerPrefs.SetInt("Money", money);
                 PlayerPrefs.SetInt("lvl X2", 2);
             }
         }
@@ -74,9 +74,9 @@ public class menu : MonoBehaviour
         {
             if (PlayerPrefs.GetInt("Money") >= 500)
             {
-                kk = PlayerPrefs.GetInt("Money");
-                kk = kk - 500;
-                PlayerPrefs.SetInt("Money", kk);
+                money = PlayerPrefs.GetInt("Money");
+                money = money - 500;
+                PlayerPrefs.SetInt("Money", money);
                 PlayerPrefs.SetInt("lvl X2", 3);
             }
         }
@@ -85,9 +85,9 @@ public class menu : MonoBehaviour
         {
             if (PlayerPrefs.GetInt("Money") >= 750)
             {
-                kk = PlayerPrefs.GetInt("Money");
-                kk = kk - 750;
-                PlayerPrefs.SetInt("Money", kk);
+                money = PlayerPrefs.GetInt("Money");
+                money = money - 750;
+                PlayerPrefs.SetInt("Money", money);
                 PlayerPrefs.SetInt("lvl X2", 4);
             }
         }
@@ -96,9 +96,9 @@ public class menu : MonoBehaviour
         {
             if (PlayerPrefs.GetInt("Money") >= 1000)
             {
-                kk = PlayerPrefs.GetInt("Money");
-                kk = kk - 1000;
-                PlayerPrefs.SetInt("Money", kk);
+                money = PlayerPrefs.GetInt("Money");
+                money = money - 1000;
+                PlayerPrefs.SetInt("Money", money);
                 PlayerPrefs.SetInt("lvl X2", 5);
             }
         }
@@ -114,9 +114,9 @@ public class menu : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("Money") >= 250)
                 {
-                    kk = PlayerPrefs.GetInt("Money");
-                    kk = kk - 250;
-                    PlayerPrefs.SetInt("Money", kk);
+                    money = PlayerPrefs.GetInt("Money");
+                    money = money - 250;
+                    PlayerPrefs.SetInt("Money", money);
                     PlayerPrefs.SetInt("lvl X2COIN", 2);
                 }
             }
@@ -125,9 +125,9 @@ public class menu : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("Money") >= 500)
                 {
-                    kk = PlayerPrefs.GetInt("Money");
-                    kk = kk - 500;
-                    PlayerPrefs.SetInt("Money", kk);
+                    money = PlayerPrefs.GetInt("Money");
+                    money = money - 500;
+                    PlayerPrefs.SetInt("Money", money);
                     PlayerPrefs.SetInt("lvl X2COIN", 3);
                 }
             }
@@ -136,9 +136,9 @@ public class menu : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("Money") >= 750)
                 {
-                    kk = PlayerPrefs.GetInt("Money");
-                    kk = kk - 750;
-                    PlayerPrefs.SetInt("Money", kk);
+                    money = PlayerPrefs.GetInt("Money");
+                    money = money - 750;
+                    PlayerPrefs.SetInt("Money", money);
                     PlayerPrefs.SetInt("lvl X2COIN", 4);
                 }
             }
@@ -147,9 +147,9 @@ public class menu : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("Money") >= 1000)
                 {
-                    kk = PlayerPrefs.GetInt("Money");
-                    kk = kk - 1000;
-                    PlayerPrefs.SetInt("Money", kk);
+                    money = PlayerPrefs.GetInt("Money");
+                    money = money - 1000;
+                    PlayerPrefs.SetInt("Money", money);
                     PlayerPrefs.SetInt("lvl X2COIN", 5);
                 }
             }
@@ -224,7 +224,7 @@ public class menu : MonoBehaviour
         {
             PlayerPrefs.SetInt("Money", 0);
         }
-        kk = PlayerPrefs.GetInt("Money");
+        money = PlayerPrefs.GetInt("Money");
         if (!PlayerPrefs.HasKey("ne1"))
         {
             PlayerPrefs.SetInt("ne1", 0);
